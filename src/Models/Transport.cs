@@ -1,0 +1,9 @@
+namespace Miritro.Business.Models
+{
+    public class Transport
+    {
+        public Transport() {
+        }
+
+    }
+}
