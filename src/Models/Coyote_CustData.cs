@@ -1,4 +1,3 @@
-using Miritro.Business.Entities;
 using System;
 
 namespace Miritro.Business.Models
