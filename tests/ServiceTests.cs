@@ -134,9 +134,11 @@ namespace Miritro.Business.Tests
         {
             AccountGroup group = service.RetrieveAccountsByUser(service.GetWebUser("manual"), true);
 
-            // The user's own master comes first; stored entries are refreshed.
-            Assert.Equal(new[] { 300, 200 }, group.MasterAccountCollection.Select(m => m.AccountNumber));
+            // The user's own master comes first; stored entries are refreshed, and a stored
+            // account that no longer exists keeps its number.
+            Assert.Equal(new[] { 300, 200, 999 }, group.MasterAccountCollection.Select(m => m.AccountNumber));
             Assert.Equal("Beta Supply", group.MasterAccountCollection[1].Name);
+            Assert.Equal("Gone Ltd", group.MasterAccountCollection[2].Name);
         }
 
         [Fact]
@@ -170,6 +172,13 @@ namespace Miritro.Business.Tests
             Assert.Equal(150, master.InboundBillToAccountNumber);
             Assert.Equal(160, master.OutboundBillToAccountNumber);
             Assert.Equal("1 Dock Rd", master.address.Address1);
+        }
+
+        [Fact]
+        public void RetrieveMasterAccount_MissingAccountGivesNull()
+        {
+            Assert.Null(service.RetrieveMasterAccount("999"));
+            Assert.Empty(service.RetrieveAccounts(string.Empty, "999").MasterAccountCollection);
         }
 
         [Fact]

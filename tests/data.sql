@@ -15,7 +15,7 @@ INSERT INTO AuthUser (Username, SharedSecret, FBAUserID, Mask) VALUES
 
 INSERT INTO aspnet_ExtendedProperties (Username, PropertyName, PropertyValue) VALUES
     ('jdoe', 'Theme', 'Dark'),
-    ('manual', 'AccountGroup', '<AccountGroup><MasterAccountCollection><MasterAccount><Name>old name</Name><AccountNumber>200</AccountNumber></MasterAccount></MasterAccountCollection></AccountGroup>');
+    ('manual', 'AccountGroup', '<AccountGroup><MasterAccountCollection><MasterAccount><Name>old name</Name><AccountNumber>200</AccountNumber></MasterAccount><MasterAccount><Name>Gone Ltd</Name><AccountNumber>999</AccountNumber></MasterAccount></MasterAccountCollection></AccountGroup>');
 
 INSERT INTO Coyote_Cust (`AACST#`, AANAME, AAMAST, AACSTY, AAMSTA, AACCST, AABCST, AAACTV, AAADD1, AACITY, AAST, AAZIP) VALUES
     (100, 'Acme Freight   ', 'Y', 'G1', 100, 150, 160, 'A', ' 1 Dock Rd ', 'Reno', 'NV', '89501'),

@@ -173,8 +173,7 @@ namespace Miritro.Business.Data
             return ag;
         }
         /// <summary>
-        /// Never returns null: a missing account gives an empty MasterAccount, so the null checks
-        /// that callers make never trigger.
+        /// Returns null when no account matches.
         /// </summary>
         public MasterAccount RetrieveMasterAccount(string accountNumber)
         {
@@ -189,7 +188,7 @@ namespace Miritro.Business.Data
                         return cd.ToMasterAccount();
                     }
 
-                    return new MasterAccount();
+                    return null;
                 }
             }
         }
