@@ -85,17 +85,16 @@ namespace Miritro.Business.Tests
         }
 
         [Fact]
-        public void GetAuthUser_InvoiceAndManualBits()
+        public void GetAuthUser_InvoiceBitAndManualAccountBit()
         {
             AuthUser group = service.GetAuthUser("grpuser");
             AuthUser manual = service.GetAuthUser("manual");
 
             Assert.True(group.CanViewInvoice);
             Assert.False(group.CanViewBOL);
-            Assert.False(group.CanViewInspection);
-            Assert.False(group.ManualAccount);
+            Assert.Equal("G1", group.AccountGroup.GroupCode);
             Assert.True(manual.ManualAccount);
-            Assert.True(manual.CanViewBOL);
+            Assert.Equal(new[] { 300, 200, 999 }, manual.AccountGroup.MasterAccountCollection.Select(m => m.AccountNumber));
         }
 
         [Fact]
