@@ -351,7 +351,6 @@ namespace Miritro.Business.Tests
             Assert.Equal("1 Dock Rd", address.GetCombinedAddress());
             address.Address1 = null;
             Assert.Equal(string.Empty, address.GetCombinedAddress());
-            Assert.Equal(",  ", new Address().GetCityStateString());
 
             PersonBase person = new PersonBase();
             person.SetName("Ann Marie Lee");

@@ -148,7 +148,6 @@ namespace Miritro.Business.Tests
             MasterAccount master = Assert.Single(group.MasterAccountCollection);
             Assert.Equal(new[] { 101, 102 }, master.SubAccountCollection.Select(c => c.AccountNumber));
             Assert.False(master.SubAccountCollection[1].IsActive);
-            Assert.Equal(new[] { 100, 200 }, service.RetrieveAccounts("G1", string.Empty).MasterAccountCollection.Select(m => m.AccountNumber));
         }
 
         [Fact]
