@@ -23,7 +23,7 @@ namespace Miritro.Business.Tests
             Assert.Contains("<GroupCode>G1</GroupCode>", xml);
             Assert.Equal(xml, XMLHelper.SerializeObject<AccountGroup>(group));
             Assert.Equal("Acme", XMLHelper.DeserializeObject<AccountGroup>(xml).MasterAccountCollection[0].Name);
-            Assert.Equal("ab", XMLHelper.DeserializeObject<string>("<string>a\\nb</string>"));
+            Assert.Equal("C:\\new\\table", XMLHelper.DeserializeObject<string>("<string>C:\\new\\table</string>"));
 
             AccountGroup copy = XMLHelper.DeepCopy(group);
             Assert.NotSame(group.MasterAccountCollection[0], copy.MasterAccountCollection[0]);
@@ -35,8 +35,13 @@ namespace Miritro.Business.Tests
             string xsl = "<xsl:stylesheet version='1.0' xmlns:xsl='http://www.w3.org/1999/XSL/Transform'><xsl:output method='text'/>"
                 + "<xsl:template match='/'>Group <xsl:value-of select='AccountGroup/GroupCode'/></xsl:template></xsl:stylesheet>";
             Assert.Equal("Group G1", XMLHelper.XSLTransform(doc, xsl));
+            string other = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(other, "<note>other file</note>");
+            string documentXsl = xsl.Replace("AccountGroup/GroupCode", "document(\"" + new System.Uri(other).AbsoluteUri + "\")/note");
+            // document() is refused; Mono fails while building the message, so the exception type varies.
+            Assert.ThrowsAny<System.Exception>(() => XMLHelper.XSLTransform(doc, documentXsl));
 
-            Assert.EndsWith("<a>" + System.Environment.NewLine + "  <b>1</b>" + System.Environment.NewLine + "</a>", XMLHelper.FormatXml("<a>\\n<b>1</b></a>"));
+            Assert.EndsWith("<a p=\"C:\\new\">" + System.Environment.NewLine + "  <b>1</b>" + System.Environment.NewLine + "</a>", XMLHelper.FormatXml("<a p='C:\\new'><b>1</b></a>"));
             Assert.Throws<XmlException>(() => XMLHelper.FormatXml("<a>"));
         }
 

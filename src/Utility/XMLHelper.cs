@@ -66,8 +66,8 @@ namespace Miritro.Business.Utility
         {
             XmlSerializer xs = new XmlSerializer(typeof(T));
             UTF8Encoding encoding = new UTF8Encoding();
-            // Removes literal backslash sequences such as backslash-n, not real newline
-            // characters, before parsing.
+            // Removes characters that XML 1.0 does not allow before parsing; text such as a path's
+            // backslashes stays.
             xml = StripInvalidCharacters(xml);
             MemoryStream memoryStream = new MemoryStream(encoding.GetBytes(xml));
             XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, System.Text.Encoding.UTF8);
@@ -114,9 +114,9 @@ namespace Miritro.Business.Utility
             xDoc.XmlResolver = null;
             xDoc.LoadXml(xsl);
             XslCompiledTransform transform = new XslCompiledTransform();
-            // XsltSettings(true, true) turns on the document() function and embedded script in the
-            // stylesheet.
-            transform.Load(xDoc.CreateNavigator(), new XsltSettings(true, true), new XmlUrlResolver());
+            // The default XsltSettings leave the document() function and embedded script off, and
+            // with no resolver the stylesheet fetches nothing.
+            transform.Load(xDoc.CreateNavigator(), XsltSettings.Default, null);
             using (MemoryStream stream = new MemoryStream())
             {
                 transform.Transform(xml.CreateNavigator(), null, stream);
@@ -131,12 +131,12 @@ namespace Miritro.Business.Utility
         }
 
         /// <summary>
-        /// Matches the two-character text backslash plus letter, for example the four characters
-        /// "a\\nb" become "ab".
+        /// Drops the characters that XML 1.0 does not allow, such as control characters other than
+        /// tab, carriage return and line feed; every other character, backslashes included, stays.
         /// </summary>
         private static string StripInvalidCharacters(string xml)
         {
-            return xml.Replace("\\r", string.Empty).Replace("\\n", string.Empty).Replace("\\t", string.Empty);
+            return new string(xml.Where(c => XmlConvert.IsXmlChar(c) || char.IsSurrogate(c)).ToArray());
         }
 
         /// <summary>
