@@ -169,7 +169,16 @@ namespace Miritro.Business.Tests
             Assert.Empty(new AccountGroup().ToCustomerCollection());
 
             Assert.Equal("100,301,300", new AuthUser { AccountGroup = group }.GetUserAccountsString());
-            Assert.Throws<InvalidOperationException>(() => new AuthUser().GetUserAccountsString());
+            Assert.Equal(string.Empty, new AuthUser().GetUserAccountsString());
+        }
+
+        [Fact]
+        public void Permission_EachAdminRightIsItsOwnBit()
+        {
+            foreach (int right in Enum.GetValues(typeof(Permission.BRILAZOAdminPermission)))
+            {
+                Assert.Equal(0, right & (right - 1));
+            }
         }
 
         [Fact]

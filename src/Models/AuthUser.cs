@@ -6,13 +6,13 @@ namespace Miritro.Business.Models
     public class AuthUser
     {
         /// <summary>
-        /// Example: accounts 101 and 205 give "101,205", in ToCustomerCollection order. Aggregate
-        /// with no seed throws when the group has no accounts.
+        /// Example: accounts 101 and 205 give "101,205", in ToCustomerCollection order; a group with
+        /// no accounts gives string.Empty.
         /// </summary>
         public string GetUserAccountsString()
         {
             List<Customer> accountList = this.AccountGroup.ToCustomerCollection();
-            string retVal = accountList.Select(c => c.AccountNumber.ToString()).Aggregate((s1, s2) => s1 + "," + s2);
+            string retVal = accountList.Select(c => c.AccountNumber.ToString()).DefaultIfEmpty(string.Empty).Aggregate((s1, s2) => s1 + "," + s2);
             return retVal;
         
         }

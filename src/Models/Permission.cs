@@ -47,7 +47,7 @@ namespace Miritro.Business.Models {
             CompanyJobsAdmin = 256,
             AddressBookUpload = 1024,
             WeightException = 2048,
-            ContactUsDataManagement = 4196,
+            ContactUsDataManagement = 4096,
             ManageFuelPrices = 8192,
             AlaskaRatesAdmin = 16384
         }
