@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics.CodeAnalysis;
 
 namespace Miritro.Business.Models
 {
@@ -9,7 +8,7 @@ namespace Miritro.Business.Models
     /// Flat, string-friendly copy of a portal user, filled either from a stored-procedure row or
     /// from a WebUser via Copy, and turned back into a WebUser by ToWebUser.
     /// </summary>
-    public class WebUserData : object
+    public class WebUserData
     {
         private int _userID;
         private string _site;
@@ -396,55 +395,50 @@ namespace Miritro.Business.Models
         /// </summary>
         public void Copy(WebUser webUser)
         {
-            WebUser webUSR = webUser;
+            if (webUser.Person.FirstName == null)
+                webUser.Person.FirstName = string.Empty;
 
-            if (webUSR.Person.FirstName == null)
-                webUSR.Person.FirstName = string.Empty;
+            if (webUser.Person.LastName == null)
+                webUser.Person.LastName = string.Empty;
 
-            if (webUSR.Person.LastName == null)
-                webUSR.Person.LastName = string.Empty;
+            if (webUser.Person.Fax == null)
+                webUser.Person.Fax = string.Empty;
 
-            if (webUSR.Person.Fax == null)
-                webUSR.Person.Fax = string.Empty;
+            if (webUser.Person.Email == null)
+                webUser.Person.Email = string.Empty;
 
-            if (webUSR.Person.Email == null)
-                webUSR.Person.Email = string.Empty;
+            if (webUser.Person.Phone.Number == null)
+                webUser.Person.Phone.Number = string.Empty;
 
-            if (webUSR.Person.Fax == null)
-                webUSR.Person.Fax = string.Empty;
+            if (webUser.Person.Phone.Extension == null)
+                webUser.Person.Phone.Extension = string.Empty;
 
-            if (webUSR.Person.Phone.Number == null)
-                webUSR.Person.Phone.Number = string.Empty;
+            if (webUser.Person.Address.Address1 == null)
+                webUser.Person.Address.Address1 = string.Empty;
 
-            if (webUSR.Person.Phone.Extension == null)
-                webUSR.Person.Phone.Extension = string.Empty;
+            if (webUser.Person.Address.Address2 == null)
+                webUser.Person.Address.Address2 = string.Empty;
 
-            if (webUSR.Person.Address.Address1 == null)
-                webUSR.Person.Address.Address1 = string.Empty;
+            if (webUser.Person.Address.City == null)
+                webUser.Person.Address.City = string.Empty;
 
-            if (webUSR.Person.Address.Address2 == null)
-                webUSR.Person.Address.Address2 = string.Empty;
+            if (webUser.Person.Address.StateProvince.StateProvinceCode == null)
+                webUser.Person.Address.StateProvince.StateProvinceCode = string.Empty;
 
-            if (webUSR.Person.Address.City == null)
-                webUSR.Person.Address.City = string.Empty;
+            if (webUser.Person.Address.PostalCode == null)
+                webUser.Person.Address.PostalCode = string.Empty;
 
-            if (webUSR.Person.Address.StateProvince.StateProvinceCode == null)
-                webUSR.Person.Address.StateProvince.StateProvinceCode = string.Empty;
+            if (webUser.Person.Address.Country.Value == null)
+                webUser.Person.Address.Country.Value = string.Empty;
 
-            if (webUSR.Person.Address.PostalCode == null)
-                webUSR.Person.Address.PostalCode = string.Empty;
+            if (webUser.Customer.Name == null)
+                webUser.Customer.Name = string.Empty;
 
-            if (webUSR.Person.Address.Country.Value == null)
-                webUSR.Person.Address.Country.Value = string.Empty;
+            if (webUser.Customer.SalesRep == null)
+                webUser.Customer.SalesRep = string.Empty;
 
-            if (webUSR.Customer.Name == null)
-                webUSR.Customer.Name = string.Empty;
-
-            if (webUSR.Customer.SalesRep == null)
-                webUSR.Customer.SalesRep = string.Empty;
-
-            if (webUSR.Customer.WebsiteUrl == null)
-                webUSR.Customer.WebsiteUrl = string.Empty;
+            if (webUser.Customer.WebsiteUrl == null)
+                webUser.Customer.WebsiteUrl = string.Empty;
 
             // EnabledBy, DisabledBy, Comment, GroupCode and CollectorCode are copied without
             // trimming or null defaults, so they may arrive as null.
