@@ -1,4 +1,3 @@
-using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
 using Miritro.Business.Interfaces;
 using Miritro.Business.Models;
 using Miritro.Business.Utility;
@@ -6,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
-using System.ServiceModel;
 using System.Xml;
 
 
@@ -27,8 +25,6 @@ namespace Miritro.Business.Data
         /// </summary>
         public WebUser GetWebUser(string username)
         {
-            WebUser webusr = new WebUser();
-
             using (DbCommand dbCommand = GetStoredProcCommand(
                 "WebUserGetByUserName", username))
             {
@@ -44,7 +40,7 @@ namespace Miritro.Business.Data
                 }
             }
 
-            return webusr;
+            return new WebUser();
         }
 
         /// <summary>
@@ -63,14 +59,13 @@ namespace Miritro.Business.Data
                         string secret = idrAuth["SharedSecret"].ToString();
                         string fbaUID = idrAuth["FBAUserID"].ToString();
                         // Mask must be a string that parses as an integer or this throws. Each
-                        // flag below tests one bit: 32768 manual account, 32 BOL, 512 invoice, and
-                        // 1024 for both inspection and WI.
+                        // flag below tests one bit; inspection and WI share the ViewInspection bit.
                         int permissionMask = int.Parse(idrAuth["Mask"].ToString());
-                        bool manualAcct = ((permissionMask & Convert.ToInt32(32768)) == 32768);
+                        bool manualAcct = (permissionMask & (int)Permission.BRILAZOAppPermission.ManualAccount) != 0;
 
                         // Loads the user again by username for each auth lookup; the account group
                         // depends on it through GroupCode.
-                        WebUser users = this.GetWebUser(username);
+                        WebUser webUser = this.GetWebUser(username);
 
                         AuthUser authUser = new AuthUser
                         {
@@ -79,12 +74,12 @@ namespace Miritro.Business.Data
                             PermissionMask = permissionMask,
                             CanViewPOD = true,
                             ManualAccount = manualAcct,
-                            CanViewBOL = ((permissionMask & Convert.ToInt32(32)) == 32),
-                            CanViewInvoice = ((permissionMask & Convert.ToInt32(512)) == 512),
-                            CanViewInspection = ((permissionMask & Convert.ToInt32(1024)) == 1024),
-                            CanViewWI = ((permissionMask & Convert.ToInt32(1024)) == 1024),
-                            AccountGroup = this.RetrieveAccountsByUser(users, manualAcct),
-                            WebUser = users
+                            CanViewBOL = (permissionMask & (int)Permission.BRILAZOAppPermission.ViewBOL) != 0,
+                            CanViewInvoice = (permissionMask & (int)Permission.BRILAZOAppPermission.InvoiceReport) != 0,
+                            CanViewInspection = (permissionMask & (int)Permission.BRILAZOAppPermission.ViewInspection) != 0,
+                            CanViewWI = (permissionMask & (int)Permission.BRILAZOAppPermission.ViewInspection) != 0,
+                            AccountGroup = this.RetrieveAccountsByUser(webUser, manualAcct),
+                            WebUser = webUser
                         };
 
                         return authUser;
@@ -97,16 +92,16 @@ namespace Miritro.Business.Data
         /// <summary>
         /// Returns string.Empty when the property row is missing.
         /// </summary>
-        public string RetrieveExtendedPropertyValue(string Username, string PropertyName)
+        public string RetrieveExtendedPropertyValue(string username, string propertyName)
         {
             using (DbCommand dbCommand = GetStoredProcCommand("aspnet_ExtendedProperties_GetPropertyValue",
-                Username, PropertyName))
+                username, propertyName))
             {
-                using (IDataReader idrPropagateTrackingData = ExecuteReader(dbCommand))
+                using (IDataReader idrProperty = ExecuteReader(dbCommand))
                 {
-                    if (idrPropagateTrackingData.Read())
+                    if (idrProperty.Read())
                     {
-                        return idrPropagateTrackingData["PropertyValue"].ToString();
+                        return idrProperty["PropertyValue"].ToString();
                     }
 
                     return string.Empty;
@@ -249,8 +244,7 @@ namespace Miritro.Business.Data
                             {
                                 Coyote_CustData cd = new Coyote_CustData();
                                 cd.Parse(dr);
-                                // The cast needs MasterAccount to derive from Customer.
-                                ma.SubAccountCollection.Add((Customer)cd.ToMasterAccount());
+                                ma.SubAccountCollection.Add(cd.ToMasterAccount());
                             }
                         }
                     }
