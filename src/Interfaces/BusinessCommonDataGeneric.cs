@@ -1,7 +1,3 @@
-using Miritro.Business.Data;
-using Miritro.Business.Models;
-using System.ServiceModel;
-
 namespace Miritro.Business.Interfaces
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 
 namespace Miritro.Business.Models
 {
@@ -29,7 +28,6 @@ namespace Miritro.Business.Models
         /// </summary>
         public InspectionData ToInspectionData()
         {
-            var currentCulture = CultureInfo.InvariantCulture;
             InspectionData data = new InspectionData();
             data.DimError = Convert.ToInt32(DMDER);
             data.Length = DMLEN;

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 
 namespace Miritro.Business.Models
 {
@@ -21,7 +20,6 @@ namespace Miritro.Business.Models
         /// </summary>
         public InspectionData ToInspectionData()
         {
-            var currentCulture = CultureInfo.InvariantCulture;
             InspectionData data = new InspectionData();
             try
             {

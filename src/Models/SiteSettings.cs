@@ -10,8 +10,6 @@ namespace Miritro.Business.Models
         public static List<WebRole> SiteRoles(string site)
         {
             List<WebRole> roles = new List<WebRole>();
-            // This instance is never used, since the cases refer to the constants.
-            WebSites ws = new WebSites();
             switch (site)
             {
                 case WebSites.BRILAZO:
