@@ -27,17 +27,14 @@ namespace Miritro.Business.Utility
         /// </returns>
         public static string SerializeObject<T>(T obj)
         {
-            string xml = string.Empty;
             MemoryStream memoryStream = new MemoryStream();
             XmlSerializer xs = new XmlSerializer(obj.GetType());
             XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, System.Text.Encoding.UTF8);
             xs.Serialize(xmlTextWriter, obj);
-            // Reading BaseStream returns the same memory stream the writer was created on.
-            memoryStream = (MemoryStream)xmlTextWriter.BaseStream;
             UTF8Encoding encoding = new UTF8Encoding();
             // The writer emits a UTF-8 byte order mark, which GetString keeps as a leading U+FEFF
             // character in the returned string.
-            xml = encoding.GetString(memoryStream.ToArray());
+            string xml = encoding.GetString(memoryStream.ToArray());
             memoryStream.Dispose();
             return xml;
         }
@@ -57,7 +54,6 @@ namespace Miritro.Business.Utility
             XmlSerializer xs = new XmlSerializer(obj.GetType());
             XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, System.Text.Encoding.UTF8);
             xs.Serialize(xmlTextWriter, obj);
-            memoryStream = (MemoryStream)xmlTextWriter.BaseStream;
             UTF8Encoding encoding = new UTF8Encoding();
             return encoding.GetString(memoryStream.ToArray());
         }
@@ -70,7 +66,6 @@ namespace Miritro.Business.Utility
             // backslashes stays.
             xml = StripInvalidCharacters(xml);
             MemoryStream memoryStream = new MemoryStream(encoding.GetBytes(xml));
-            XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, System.Text.Encoding.UTF8);
             T obj = (T)xs.Deserialize(memoryStream);
             memoryStream.Dispose();
             return obj;
@@ -82,11 +77,8 @@ namespace Miritro.Business.Utility
         /// </summary>
         public static T DeepCopy<T>(T obj)
         {
-            T retval = default(T);
-
             string serialized = SerializeObject<T>(obj);
-            retval = DeserializeObject<T>(serialized);
-            return retval;
+            return DeserializeObject<T>(serialized);
         }
 
         /// <summary>
@@ -145,14 +137,12 @@ namespace Miritro.Business.Utility
         /// </summary>
         public static string FormatXml(string xml)
         {
-            XDocument doc = new XDocument();
-
             xml = StripInvalidCharacters(xml);
 
             UTF8Encoding encoding = new UTF8Encoding();
             MemoryStream memoryStream = new MemoryStream(encoding.GetBytes(xml));
             XmlTextReader xmlReader = new XmlTextReader(memoryStream);
-            doc = XDocument.Load(xmlReader);
+            XDocument doc = XDocument.Load(xmlReader);
 
             StringBuilder stringBuilder = new StringBuilder();
             StringWriter stringWriter = new StringWriter(stringBuilder);
