@@ -28,8 +28,6 @@ namespace Miritro.Business.Models
         /// </summary>
         public bool ContainsAccount(int findAccount)
         {
-            bool retVal = false;
-
             if (MasterAccountCollection != null)
             {
                 foreach (MasterAccount account in MasterAccountCollection)
@@ -53,7 +51,7 @@ namespace Miritro.Business.Models
                 }
             }
 
-            return retVal;
+            return false;
         }
 
         /// <summary>

@@ -12,9 +12,7 @@ namespace Miritro.Business.Models
         public string GetUserAccountsString()
         {
             List<Customer> accountList = this.AccountGroup.ToCustomerCollection();
-            string retVal = accountList.Select(c => c.AccountNumber.ToString()).DefaultIfEmpty(string.Empty).Aggregate((s1, s2) => s1 + "," + s2);
-            return retVal;
-        
+            return accountList.Select(c => c.AccountNumber.ToString()).DefaultIfEmpty(string.Empty).Aggregate((s1, s2) => s1 + "," + s2);
         }
 
         public bool CanViewBOL { get; set; } = false;

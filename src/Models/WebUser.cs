@@ -51,8 +51,6 @@ namespace Miritro.Business.Models
         /// </summary>
         public bool IsInRole(WebRole role)
         {
-            bool inRole = false;
-
             foreach(WebRole r in Roles)
             {
                 if (r.RoleName == role.RoleName)
@@ -61,7 +59,7 @@ namespace Miritro.Business.Models
                 }
             }
 
-            return inRole;
+            return false;
 
         }
 
@@ -70,7 +68,6 @@ namespace Miritro.Business.Models
         /// </summary>
         public bool IsInRole(string role)
         {
-            bool inRole = false;
             if (Roles == null)
             {
                 return false;
@@ -83,7 +80,7 @@ namespace Miritro.Business.Models
                 }
             }
 
-            return inRole;
+            return false;
 
         }
 
