@@ -126,7 +126,7 @@ namespace Miritro.Business.Data
             AccountGroup ag = new AccountGroup { MasterAccountCollection = new List<MasterAccount>() };
             if (manualAcctPermission)
             {
-                //User needs to manual their account preferences.
+                //User needs to manage their account preferences manually.
                 //Try and retrieve this from the extended properties.
                 string agData = this.RetrieveExtendedPropertyValue(username, "AccountGroup");
                 // Stored XML is used only when it looks like a serialized AccountGroup; otherwise

@@ -22,7 +22,7 @@ namespace Miritro.Business.Models
         private string _registeredAddress2;
         private string _registeredCity;
         private string _registeredState;
-        private string _registeredzip;
+        private string _registeredZip;
         private string _registeredCountry;
         private int _registeredCountryID;
         private string _phone;
@@ -111,8 +111,8 @@ namespace Miritro.Business.Models
         }
         public virtual string RegisteredZip
         {
-            get => _registeredzip;
-            set => _registeredzip = value;
+            get => _registeredZip;
+            set => _registeredZip = value;
         }
         public virtual string RegisteredCountry
         {
@@ -208,8 +208,8 @@ namespace Miritro.Business.Models
         }
         public List<ContactMethod> ContactMethods
         {
-            get => _ContactMethods;
-            set => _ContactMethods = value;
+            get => _contactMethods;
+            set => _contactMethods = value;
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace Miritro.Business.Models
         /// source has at least one entry.
         /// </summary>
         private List<WebUserRoleData> _roles = new List<WebUserRoleData>();
-        private List<ContactMethod> _ContactMethods = new List<ContactMethod>();
+        private List<ContactMethod> _contactMethods = new List<ContactMethod>();
         public WebUserData()
         { }
         /// <summary>

@@ -62,19 +62,19 @@ namespace Miritro.Business.Utility
             if(message.HasDetail)
             {
                 System.Xml.Linq.XElement error = message.GetDetail<System.Xml.Linq.XElement>();
-                string xml2 = error.ToString();
+                string xml = error.ToString();
                 // The rename only takes effect if the detail root has exactly this namespace
                 // declaration text; any other form leaves an Error root, which will not match
                 // SoapError on deserialization.
-                xml2 = xml2.Replace("<Error xmlns=\"https://webservices.carrier.example/ratequote/\">", "<SoapError>")
+                xml = xml.Replace("<Error xmlns=\"https://webservices.carrier.example/ratequote/\">", "<SoapError>")
                            .Replace("</Error>","</SoapError>");
 
                 // The prepended declaration says utf-8, matching the UTF-8 bytes DeserializeObject
                 // feeds to the serializer.
-                xml2 = "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + xml2;
+                xml = "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + xml;
 
 
-                soapError = XMLHelper.DeserializeObject<Models.SoapError>(xml2);
+                soapError = XMLHelper.DeserializeObject<SoapError>(xml);
                 
             }
 
